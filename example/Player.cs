@@ -11,7 +11,7 @@ public class Player
 	// the build order: Start is level 1
 	public static string[] levels = { "primo", "Start", "Rules", "Rules2", "Cup" };
 	public const float frame = 0.05f;
-	public const string usage = "usage: load LEVEL | click NAME";
+	public const string usage = "usage: load LEVEL | click NAME | slider angle|force V | wait SECONDS | enter pass|goal|extra 0|1|2";
 	public string level;
 	public List<GameObject> objects = new List<GameObject>();
 
@@ -43,6 +43,8 @@ public class Player
 	public void Run(string line)
 	{
 		string[] words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+		float value = 0f;
+		bool number = words.Length > 1 && float.TryParse(words[words.Length - 1], NumberStyles.Float, CultureInfo.InvariantCulture, out value);
 		if (words.Length == 2 && words[0] == "load" && Array.IndexOf(levels, words[1]) >= 0)
 		{
 			Load(words[1]);
@@ -51,11 +53,46 @@ public class Player
 		{
 			Send(words[1], null);
 		}
+		else if (words.Length == 3 && words[0] == "slider" && Slider(words[1]) != null && number)
+		{
+			Slider(words[1]).sliderValue = value;
+			if (words[1] == "angle")
+			{
+				Send("rotateDisc", null);
+			}
+		}
+		else if (words.Length == 2 && words[0] == "wait" && number)
+		{
+			for (int i = 0; i < Math.Round(value / frame); i++)
+			{
+				Send("Update", null);
+				LoadAsked();
+			}
+		}
+		else if (words.Length == 3 && words[0] == "enter" && Trigger(words[1]) != null && (words[2] == "0" || words[2] == "1" || words[2] == "2"))
+		{
+			if (Trigger(words[1]).activeSelf)
+			{
+				Trigger(words[1]).SendMessage("OnTriggerEnter", Find(words[2] == "0" ? "Disc" : "Disc" + words[2]).collider);
+			}
+		}
 		else
 		{
 			Console.WriteLine(usage);
 		}
 		LoadAsked();
+	}
+
+	// the sliders and the trigger objects of primo, by the names that the commands take
+	UISlider Slider(string name)
+	{
+		GameObject slider = Find(name == "angle" ? "sliderPosAngleGo" : name == "force" ? "sliderPosZForceGo" : null);
+		return slider == null ? null : slider.GetComponent<UISlider>();
+	}
+
+	GameObject Trigger(string name)
+	{
+		return Find(name == "pass" ? "controlloPass" : name == "extra" ? "extraHit" : name == "goal" ? "goal" : null);
 	}
 
 	public void Load(string name)
@@ -78,6 +115,10 @@ public class Player
 		else if (name == "Cup")
 		{
 			BuildCup();
+		}
+		else
+		{
+			BuildPrimo();
 		}
 		Send("Awake", null);
 		Send("Start", null);
@@ -105,6 +146,86 @@ public class Player
 		left.tabeCup = Add("tabeCup");
 		left.tabeWin = Add("tabeWin");
 		Add<RulesManager>("rulesManager");
+	}
+
+	void BuildPrimo()
+	{
+		GameManager manager = Add<GameManager>("gameManager");
+		manager.bottStart = Add("bottStart");
+		manager.sliderPosAngle = Add<UISlider>("sliderPosAngleGo");
+		manager.sliderPosAngle.sliderValue = 0.5f;
+		manager.sliderPosAngleGo = manager.sliderPosAngle.gameObject;
+		manager.sliderPosZForce = Add<UISlider>("sliderPosZForceGo");
+		manager.sliderPosZForceGo = manager.sliderPosZForce.gameObject;
+		manager.bottonTiro = Add("bottonTiro");
+		manager.bottonSwitch = Add("bottonSwitch");
+		manager.bottonEnd = Add("bottonEnd");
+		manager.bottonNewTurno = Add("bottonNewTurno");
+		manager.goalSubito = Add("goalSubito");
+		manager.mateOn = new Material();
+		manager.mateOff = new Material();
+		// the discs stand in a triangle, aimed at the goal (+z)
+		GameObject[] discs = { Disc("Disc", 0f, 0f), Disc("Disc1", -1f, 2f), Disc("Disc2", 1f, 2f) };
+		manager.Disc = discs[0];
+		manager.Disc1 = discs[1];
+		manager.Disc2 = discs[2];
+		manager.controlloPass = Add("controlloPass");
+		manager.numeroTiri = Add<UILabel>("numeroTiri");
+		manager.mainCam = Camera("mainCam", discs[0]);
+		manager.cam1 = Camera("cam1", discs[1]);
+		manager.cam2 = Camera("cam2", discs[2]);
+		manager.musicStandard = Add("musicStandard");
+		manager.musicGoal = Add("musicGoal");
+		manager.musicFatto = Add("musicFatto");
+		manager.musicStandard.SetActive(false);
+		manager.musicGoal.SetActive(false);
+		manager.musicFatto.SetActive(false);
+		manager.countTextOspiti = Add<UILabel>("countTextOspiti");
+		manager.panelHelp = Add("panelHelp");
+		for (int i = 0; i < 7; i++)
+		{
+			manager.dischiOspiti[i] = Add("dischiOspiti" + i);
+		}
+		PassaMezzo pass = manager.controlloPass.AddComponent<PassaMezzo>();
+		pass.gODisco0 = discs[0];
+		pass.gODisco1 = discs[1];
+		pass.gODisco2 = discs[2];
+		Goal goal = Add<Goal>("goal");
+		goal.transform.position = new Vector3(0f, 0f, 8f);
+		goal.gODisco0 = discs[0];
+		goal.gODisco1 = discs[1];
+		goal.gODisco2 = discs[2];
+		goal.bottRestart = Add("bottRestart");
+		goal.bottGoal = Add("bottGoal");
+		goal.musicFattoG = manager.musicFatto;
+		goal.countText = Add<UILabel>("countText");
+		extraHit extra = Add<extraHit>("extraHit");
+		extra.transform.position = new Vector3(0f, 0f, 5f);
+		extra.gODisco0 = discs[0];
+		extra.gODisco1 = discs[1];
+		extra.gODisco2 = discs[2];
+		extra.numeroTiri = manager.numeroTiri;
+		Add<StatsPrefs>("statsPrefs");
+	}
+
+	GameObject Disc(string name, float x, float z)
+	{
+		GameObject disc = Add(name);
+		disc.AddComponent<Collider>();
+		disc.AddComponent<Rigidbody>();
+		disc.AddComponent<Renderer>();
+		disc.transform.position = new Vector3(x, 0f, z);
+		disc.transform.localEulerAngles = new Vector3(0f, -90f, 0f);
+		return disc;
+	}
+
+	// 1 above and 3 behind its disc, looking along it
+	GameObject Camera(string name, GameObject disc)
+	{
+		MovimentoCamera camera = Add<MovimentoCamera>(name);
+		camera.disco = disc;
+		camera.transform.position = disc.transform.position + new Vector3(0f, 1f, -3f);
+		return camera.gameObject;
 	}
 
 	GameObject Add(string name)
