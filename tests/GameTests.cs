@@ -136,6 +136,20 @@ public class GameTests
 		Assert.False(Go("playButt").activeSelf);
 		Assert.False(Go("drawButt").activeSelf);
 		Assert.False(Go("squadraR0").activeSelf);
+
+		// a new session: the prefs keep the draw (order 1 left, order 2 right), the statics start anew
+		PlayerPrefs.SetInt("prefsLivello", 2);
+		for (int i = 0; i < 4; i++)
+		{
+			PlayerPrefs.SetInt("prefsSortP" + i, ordini[1][i]);
+			PlayerPrefs.SetInt("prefsSortPR" + i, ordini[2][i]);
+		}
+		sceltaTabellone.checkPart = 0;
+		sceltaTabelloneR.checkPart = 0;
+		player.Run("load Cup");
+		Assert.Equal("HAWK", Go("pos5").GetComponent<UILabel>().text);
+		Assert.Equal(3, PlayerPrefs.GetInt("prefsCheckSorte"));
+		Assert.Equal("RASPY", Go("pos5R").GetComponent<UILabel>().text);
 	}
 
 	// the match, level primo: the discs, their cameras, and the discs that are not shot

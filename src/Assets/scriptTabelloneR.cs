@@ -64,6 +64,15 @@ public class sceltaTabelloneR : MonoBehaviour {
 			
 		}
 			
+		// CHECK SQUADRA DAL SORTEGGIO SALVATO
+		if(PlayerPrefs.GetInt("prefsSortPR0") == 2){
+			checkPart = 1;
+		}else if(PlayerPrefs.GetInt("prefsSortPR0") == 3){
+			checkPart = 2;
+		}else{
+			checkPart = 0;
+		}
+		
 		// SECONDO TURNO
 		squadra[4].transform.localPosition = posSecPrima;
 		squadra[5].transform.localPosition = posSecSeconda;

@@ -91,6 +91,15 @@ public class sceltaTabellone : MonoBehaviour {
 			drawButt.SetActive(false);
 		}
 			
+		// CHECK SQUADRA DAL SORTEGGIO SALVATO
+		if(PlayerPrefs.GetInt("prefsSortP0") == 2){
+			checkPart = 1;
+		}else if(PlayerPrefs.GetInt("prefsSortP0") == 3){
+			checkPart = 2;
+		}else{
+			checkPart = 0;
+		}
+		
 		// SECONDO TURNO
 		squadra[4].transform.localPosition = posSecPrima;
 		squadra[5].transform.localPosition = posSecSeconda;
