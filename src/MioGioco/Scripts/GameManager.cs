@@ -480,16 +480,13 @@ public class GameManager : MonoBehaviour
 	{
 		if(PlayerPrefs.GetInt("prefsLivello") == 0)
 		{
-			int check = 1;
-			PlayerPrefs.SetInt("prefsLivello",check);
+			PlayerPrefs.SetInt("prefsLivello",1);
 		}else if(PlayerPrefs.GetInt("prefsLivello") == 2)
 		{
-			int check1 = 3;
-			PlayerPrefs.SetInt("prefsLivello",check1);
+			PlayerPrefs.SetInt("prefsLivello",3);
 		}else if (PlayerPrefs.GetInt("prefsLivello") == 4)
 		{
-			int check2 = 5;
-			PlayerPrefs.SetInt("prefsLivello",check2);
+			PlayerPrefs.SetInt("prefsLivello",5);
 		}
 		PlayerPrefs.DeleteKey("prefsplayerScore");
 		PlayerPrefs.DeleteKey("prefstiriFatti");
@@ -500,16 +497,13 @@ public class GameManager : MonoBehaviour
 	{
 		if(PlayerPrefs.GetInt("prefsLivello") == 0)
 		{
-			int check = 2;
-			PlayerPrefs.SetInt("prefsLivello",check);
+			PlayerPrefs.SetInt("prefsLivello",2);
 		}else if(PlayerPrefs.GetInt("prefsLivello") == 2)
 		{
-			int check1 = 4;
-			PlayerPrefs.SetInt("prefsLivello",check1);
+			PlayerPrefs.SetInt("prefsLivello",4);
 		}else if (PlayerPrefs.GetInt("prefsLivello") == 4)
 		{
-			int check2 = 6;
-			PlayerPrefs.SetInt("prefsLivello",check2);
+			PlayerPrefs.SetInt("prefsLivello",6);
 		}
 		PlayerPrefs.DeleteKey("prefsplayerScore");
 		PlayerPrefs.DeleteKey("prefstiriFatti");
