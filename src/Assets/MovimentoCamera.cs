@@ -3,7 +3,7 @@ using UnityEngine;
 public class MovimentoCamera : MonoBehaviour {
 	public GameObject disco;
 	
-	private Vector3 myCamRelatRot;
+	private Vector3 myCamRelatPos;
 	private Vector3 myCamAngRelat;
 
 	private Vector3 myCameVect;
@@ -25,13 +25,13 @@ public class MovimentoCamera : MonoBehaviour {
 		transform.localEulerAngles = myCamAngRelat;
 		
 		// SEGUE ALLA CAMERA L'OGGETTO
-		myCamRelatRot = disco.transform.position + myCameVect;
-		float rut1 = Mathf.Sin(disco.transform.localEulerAngles.y * Mathf.PI /180);
-		float rut1Cos = Mathf.Cos(disco.transform.localEulerAngles.y * Mathf.PI /180);
+		myCamRelatPos = disco.transform.position + myCameVect;
+		float senoRot = Mathf.Sin(disco.transform.localEulerAngles.y * Mathf.PI /180);
+		float cosenoRot = Mathf.Cos(disco.transform.localEulerAngles.y * Mathf.PI /180);
 		
 		//CAMERA DISCO
-		myCamRelatRot.z = disco.transform.position.z + rut1* 3;
-		myCamRelatRot.x = disco.transform.position.x - rut1Cos * 3;
-		transform.position = myCamRelatRot;
+		myCamRelatPos.z = disco.transform.position.z + senoRot* 3;
+		myCamRelatPos.x = disco.transform.position.x - cosenoRot * 3;
+		transform.position = myCamRelatPos;
 	}
 }
