@@ -13,11 +13,11 @@ public class StartManager : MonoBehaviour
 		myScale.y = Screen.currentResolution .height;
 		startImage.transform.localScale = myScale;
 		loadGame.transform.localScale = myScale;
-		Vector3 mySscal = settingMenu.transform.localScale;
-		mySscal.x = Screen.currentResolution .width/800f ;
-		Debug.Log(mySscal.x);
-		mySscal.y = Screen.currentResolution .height/600f;
-		settingMenu.transform.localScale = mySscal;
+		Vector3 myScaleMenu = settingMenu.transform.localScale;
+		myScaleMenu.x = Screen.currentResolution .width/800f ;
+		Debug.Log(myScaleMenu.x);
+		myScaleMenu.y = Screen.currentResolution .height/600f;
+		settingMenu.transform.localScale = myScaleMenu;
 		if(Application.loadedLevel == 1)
      	   {
 			loadGame.SetActive(false);
